@@ -1,0 +1,18 @@
+using Zalrotor.Scope.Measurements;
+using Zalrotor.Scope.Common;
+
+namespace Zalrotor.Scope.Applications.PWR.meas
+{
+	/// <summary>
+	/// Summary description for DiByDtMeasurement.
+	/// </summary>
+	public class DiByDtMeasurement
+	{
+		/// <summary>
+		/// The Constructor
+		/// </summary>
+		public DiByDtMeasurement()
+		{
+		}
+	}
+}

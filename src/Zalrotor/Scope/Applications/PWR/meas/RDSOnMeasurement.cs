@@ -1,0 +1,18 @@
+using Zalrotor.Scope.Measurements;
+using Zalrotor.Scope.Common;
+
+namespace Zalrotor.Scope.Applications.PWR.meas
+{
+	/// <summary>
+	/// Summary description for RDSOnMeasurement.
+	/// </summary>
+	public class RDSOnMeasurement
+	{
+		/// <summary>
+		/// Constructor
+		/// </summary>
+		public RDSOnMeasurement()
+		{
+		}
+	}
+}
