@@ -1,7 +1,6 @@
 using System;
 using Zalrotor.Scope.Applications.Common.Meas;
 using Zalrotor.Scope.Applications.PWR;
-using Zalrotor.Scope.Applications.Common.Meas.MeasResults;
 
 namespace beltara.dso.meas
 {

@@ -1,5 +1,3 @@
-using Zalrotor.Scope.Measurements;
-using Zalrotor.Scope.Common;
 
 namespace Zalrotor.Scope.Applications.PWR.meas
 {

@@ -1,6 +1,4 @@
 using Zalrotor.Scope.Applications.PWR.meas;
-using Zalrotor.Scope.Common;
-using Zalrotor.Scope.Common.Results;
 
 namespace Zalrotor.Scope.Applications.PWR.interfaces.results
 {

@@ -1,0 +1,4 @@
+namespace Zalrotor.Scope.Applications.PWR
+{
+    public delegate void PWRPropertyChangedEventHandler(object sender, PWRPropertyChangedEventArgs e);
+}
