@@ -80,5 +80,17 @@ namespace PWR.Tests
             ErrorNotifier.Notifier.reportWarning(999);
             Assert.Equal(404, ErrorNotifier.Notifier.ErrorCode);
         }
+
+        [Fact]
+        public void ReportErrorByCodeSendsTheRefStatusOnlyWhenRemoteGPIBIsOn()
+        {
+            app.DataController.CommonInputsConfigInterface.CommonConfigSourceType = Constants_Fields.SOURCE_TYPE_REF;
+            ErrorNotifier.Notifier.reportError(104);
+            Assert.Equal("", scope.ToString());
+
+            PWR2App.EnableRGPIB = true;
+            ErrorNotifier.Notifier.reportError(104);
+            Assert.Equal("scope: ErrorStatus = 174" + Environment.NewLine, scope.ToString());
+        }
     }
 }

@@ -52,6 +52,16 @@ namespace PWR.Tests
         }
 
         [Fact]
+        public void InitAnnouncesActivatedToListeners()
+        {
+            Algorithm algorithm = new Algorithm(new Measurement());
+            string heard = null;
+            algorithm.PropertyChange += delegate(object sender, PWRPropertyChangedEventArgs e) { heard = e.PropertyName; };
+            algorithm.init();
+            Assert.Equal("activated", heard);
+        }
+
+        [Fact]
         public void PeakValueScalingIsLinearOrLog()
         {
             ScaleByPeakValue linear = new ScaleByPeakValue(new Values(1, 2));

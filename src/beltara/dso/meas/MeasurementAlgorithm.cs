@@ -124,12 +124,12 @@ protected internal virtual AbstractMeasurement Parent
 		{
 		}
 		
-		/// <summary>Creates a property change event for the given property name
+		/// <summary>Raises a property change event for the given property name
 		/// and its old and new values.
 		/// </summary>
 		public virtual void  firePropertyChange(System.String propertyName, System.Object oldValue, System.Object newValue)
 		{
-			SupportClass.PropertyChangingEventArgs event_Renamed = new SupportClass.PropertyChangingEventArgs(propertyName, oldValue, newValue);
+			OnPropertyChange(new PWRPropertyChangedEventArgs(propertyName, oldValue, newValue));
 		}
 		
 		

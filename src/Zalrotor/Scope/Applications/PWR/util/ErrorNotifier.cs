@@ -76,7 +76,7 @@ namespace Zalrotor.Scope.Applications.PWR.util
 
         virtual public void firePropertyChange(String propertyName, Object oldValue, Object newValue)
         {
-            SupportClass.PropertyChangingEventArgs pcea = new SupportClass.PropertyChangingEventArgs(propertyName, oldValue, newValue);
+            sendRGPIBCommand(propertyName, (String)oldValue, (String)newValue);
         }
 
         private void oldInitializeErrorTable()
