@@ -412,9 +412,9 @@ namespace Zalrotor.Scope.Applications.PWR.util
 
             if(!PWR2App.Application.Sequencer.isSequencing())
             {
-				m_objNonUIThread = new System.Threading.Thread(new ThreadStart(ShowErrorInNonUIThread ));
+				m_objNonUIThread = new System.Threading.Thread(new ParameterizedThreadStart(ShowErrorInNonUIThread ));
 				m_objNonUIThread.IsBackground = true;
-				m_objNonUIThread.Start();
+				m_objNonUIThread.Start(sMessageCode);
             }
             else
             {
@@ -431,10 +431,11 @@ namespace Zalrotor.Scope.Applications.PWR.util
                     }
                     else
                     {
-                        msgNotifier.ShowMessage(new Form() ,
-                            ErrorDialogType.CONTROL_WINDOW , sMessageCode , 
-                            null , ErrorIcons.ERROR , String.Empty , String.Empty ,
-                            -1 , null ,true);
+                        using (Form ownerForm = new Form())
+                            msgNotifier.ShowMessage(ownerForm ,
+                                ErrorDialogType.CONTROL_WINDOW , sMessageCode , 
+                                null , ErrorIcons.ERROR , String.Empty , String.Empty ,
+                                -1 , null ,true);
                     }
 
                 }
@@ -451,7 +452,7 @@ namespace Zalrotor.Scope.Applications.PWR.util
                 remoteDispatcher.DispatchEventToScope(VariableName, OldValue,
                                                             NewValue);
         }
-        private void ShowErrorInNonUIThread()
+        private void ShowErrorInNonUIThread(Object message)
         {
 
             if(!PWR2App.Application.InStressMode)
@@ -461,21 +462,22 @@ namespace Zalrotor.Scope.Applications.PWR.util
                 if(PWR2App.Application.PWRAppParentForm != null)
                 {
                     msgNotifier.ShowMessage(PWR2App.Application.PWRAppParentForm ,
-                        ErrorDialogType.CONTROL_WINDOW , m_strMessage , 
+                        ErrorDialogType.CONTROL_WINDOW , (String)message , 
                         null , ErrorIcons.ERROR , String.Empty , String.Empty ,
                         -1 , null ,true);
                 }
                 else
                 {
-                    msgNotifier.ShowMessage(new Form() ,
-                        ErrorDialogType.CONTROL_WINDOW , m_strMessage , 
-                        null , ErrorIcons.ERROR , String.Empty , String.Empty ,
-                        -1 , null ,true);
+                    using (Form ownerForm = new Form())
+                        msgNotifier.ShowMessage(ownerForm ,
+                            ErrorDialogType.CONTROL_WINDOW , (String)message , 
+                            null , ErrorIcons.ERROR , String.Empty , String.Empty ,
+                            -1 , null ,true);
                 }
 
             }
             PWR2App.Application.ContextSensitiveHelpController.ContextSensitiveHelpType = ContextSensitiveHelpController.RESULT;
-			m_objNonUIThread.Abort();
+			System.Threading.Thread.CurrentThread.Abort();
         }
 
         virtual public void reportWarning(int warningCode)
@@ -502,10 +504,11 @@ namespace Zalrotor.Scope.Applications.PWR.util
                     }
                     else
                     {
-                        msgNotifier.ShowMessage(new Form(),
-                            ErrorDialogType.CONTROL_WINDOW, sMessageCode,
-                            null, ErrorIcons.WARNING, String.Empty, String.Empty,
-                            -1, null, true);
+                        using (Form ownerForm = new Form())
+                            msgNotifier.ShowMessage(ownerForm,
+                                ErrorDialogType.CONTROL_WINDOW, sMessageCode,
+                                null, ErrorIcons.WARNING, String.Empty, String.Empty,
+                                -1, null, true);
                     }
                 }
                 PWR2App.Application.ContextSensitiveHelpController.ContextSensitiveHelpType = ContextSensitiveHelpController.RESULT;
