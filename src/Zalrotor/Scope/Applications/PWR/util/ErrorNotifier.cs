@@ -47,7 +47,6 @@ namespace Zalrotor.Scope.Applications.PWR.util
         private static ArrayList refErrors;
 
         private int m_iErrorCode = 0;
-        private string m_strMessage = "";
         private AILRemoteVariableDispatcher remoteDispatcher = 
             AILRemoteVariableDispatcher.RemoteDispatcher;
 		private System.Threading.Thread m_objNonUIThread;
@@ -408,7 +407,6 @@ namespace Zalrotor.Scope.Applications.PWR.util
             m_iErrorCode = errorCodeNew;
             PWR2App.Application.ContextSensitiveHelpController.ContextSensitiveHelpType = ContextSensitiveHelpController.ERROR;
 			string sMessageCode = "Error: E"+errorString+"\n\n"+ErrorTable[(int)errorCodeNew];
-            m_strMessage = sMessageCode;
 
             if(!PWR2App.Application.Sequencer.isSequencing())
             {
