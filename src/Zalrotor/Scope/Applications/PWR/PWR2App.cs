@@ -42,7 +42,7 @@ namespace Zalrotor.Scope.Applications.PWR
             set { enableRGPIB = value; }
         }
 
-        public virtual ApplicationInputs ApplicationInpts
+        public virtual ApplicationInputs ApplicationInputs
         {
             get { return applicationInputs; }
         }

@@ -85,7 +85,7 @@ namespace Zalrotor.Scope.Applications.PWR.util
             errorTable[(int)101] = "Failed to acquire the signal.\nUnable to trigger.";
             errorTable[(int)102] = "Failed to import the waveform.";
             errorTable[(int)103] = "Failed to find the required edges on the waveform.";
-            errorTable[(int)104] = "Set the record length lesser than " + PWR2App.Application.ApplicationInpts.getMaxRecordlength() + " data points.";
+            errorTable[(int)104] = "Set the record length lesser than " + PWR2App.Application.ApplicationInputs.getMaxRecordlength() + " data points.";
             errorTable[(int)105] = "Set the record length lesser than 4000000 data points.";
             errorTable[(int)106] = "Record length of Bpeak cycle is greater than 2000000.";
             errorTable[(int)107] = "Failed to export the waveform.\nRerun the measurement.";
@@ -182,7 +182,7 @@ namespace Zalrotor.Scope.Applications.PWR.util
             refErrors.Add(410);
             refErrors.Add(411);
 
-            errorTable[(int)174] = "Unable to process Ref wfm.\nRecord Length is greater than "+PWR2App.Application.ApplicationInpts.getMaxRecordlength()+".";
+            errorTable[(int)174] = "Unable to process Ref wfm.\nRecord Length is greater than "+PWR2App.Application.ApplicationInputs.getMaxRecordlength()+".";
             errorTable[(int)175] = "Unable to process Ref wfm.\nRecord length is greater than 4000000.";
 			errorTable[(int)273] = "Unable to process Ref wfm.\nHigher sampling rate is required for accurate analysis.";
 			errorTable[(int)274] = "Unable to process Ref wfm.\nAt least one cycle is required.";
@@ -222,7 +222,7 @@ namespace Zalrotor.Scope.Applications.PWR.util
             errorTable[(int)101] = "Failed to acquire the signal.\nUnable to trigger.\n\nPress F1 for more details.";
             errorTable[(int)102] = "Failed to import the waveform.\n\nPress F1 for more details.";
             errorTable[(int)103] = "Failed to find the required edges on the waveform.\n\nPress F1 for more details.";
-            errorTable[(int)104] = "Set the record length value to less than\n" + PWR2App.Application.ApplicationInpts.getMaxRecordlength() + " data points.\n\nPress F1 for more details.";
+            errorTable[(int)104] = "Set the record length value to less than\n" + PWR2App.Application.ApplicationInputs.getMaxRecordlength() + " data points.\n\nPress F1 for more details.";
             errorTable[(int)105] = "Set the record length value to less than\n4M data points.\n\nPress F1 for more details. ";
             errorTable[(int)106] = "Record length of one cycle is greater than 2M.\n\nPress F1 for more details.";
             errorTable[(int)107] = "Failed to export the waveform.\n\nPress F1 for more details.";
@@ -316,7 +316,7 @@ namespace Zalrotor.Scope.Applications.PWR.util
             refErrors.Add(410);
             refErrors.Add(411);
 
-            errorTable[(int)174] = "Unable to process the Ref waveform.\nRecord Length value is more than " + PWR2App.Application.ApplicationInpts.getMaxRecordlength() + " data points.\n\nPress F1 for more details.";
+            errorTable[(int)174] = "Unable to process the Ref waveform.\nRecord Length value is more than " + PWR2App.Application.ApplicationInputs.getMaxRecordlength() + " data points.\n\nPress F1 for more details.";
             errorTable[(int)175] = "Unable to process the Ref waveform.\nRecord length value is more than 4M data points.\n\nPress F1 for more details.";
             errorTable[(int)273] = "Unable to process the Ref waveform.\nHigh sampling rate is required for accurate measurement.\n\nPress F1 for more details.\u00A0";
             errorTable[(int)274] = "Unable to process the Ref waveform.\nNot enough signal cycles in a record.\nAt least one cycle is required.\n\nPress F1 for more details.";
