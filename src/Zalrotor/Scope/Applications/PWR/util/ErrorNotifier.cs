@@ -362,14 +362,13 @@ namespace Zalrotor.Scope.Applications.PWR.util
                     errorCode += 70;
                 }
             }
-            int errorCodeNew = errorCode;
 
             firePropertyChange(RGPIBPropertyNames_Fields.RGPIB_ERROR_STATUS, null, Convert.ToString(errorCode));
             if (errorCode != 0)
             {
-                if(errorTable.ContainsKey((int)errorCodeNew))
+                if(errorTable.ContainsKey(errorCode))
                 {
-                    String sMessageCode = (String)errorTable[(int)errorCodeNew];
+                    String sMessageCode = (String)errorTable[errorCode];
                 }
             }
         }
@@ -378,10 +377,9 @@ namespace Zalrotor.Scope.Applications.PWR.util
         {
             firePropertyChange(RGPIBPropertyNames_Fields.RGPIB_ERROR_STATUS, null, Convert.ToString(errorCode));
 
-            int errorCodeNew = errorCode;
-            if(errorTable.ContainsKey((int)errorCodeNew))
+            if(errorTable.ContainsKey(errorCode))
             {
-				String sMessageCode = (String)errorTable[(int)errorCodeNew]+param; 
+				String sMessageCode = (String)errorTable[errorCode]+param; 
             }
         }
         
@@ -392,7 +390,7 @@ namespace Zalrotor.Scope.Applications.PWR.util
                 errorString = errorString.Substring(1);
             }
 
-            int errorCodeNew = (int.Parse(errorString));
+            int errorCodeNew = int.Parse(errorString);
 
             sendRGPIBCommand( 
                 RGPIBPropertyNames_Fields.RGPIB_ERROR_STATUS, null, errorString);
@@ -406,7 +404,7 @@ namespace Zalrotor.Scope.Applications.PWR.util
 
             m_iErrorCode = errorCodeNew;
             PWR2App.Application.ContextSensitiveHelpController.ContextSensitiveHelpType = ContextSensitiveHelpController.ERROR;
-			string sMessageCode = "Error: E"+errorString+"\n\n"+ErrorTable[(int)errorCodeNew];
+			string sMessageCode = "Error: E"+errorString+"\n\n"+ErrorTable[errorCodeNew];
 
             if(!PWR2App.Application.Sequencer.isSequencing())
             {
@@ -482,12 +480,11 @@ namespace Zalrotor.Scope.Applications.PWR.util
         {
             firePropertyChange(RGPIBPropertyNames_Fields.RGPIB_ERROR_STATUS, null, Convert.ToString(warningCode));
 
-            int warningCodeNew = warningCode;
-            if(errorTable.ContainsKey((int)warningCodeNew))
+            if(errorTable.ContainsKey(warningCode))
             {
                 m_iErrorCode = warningCode;
                 PWR2App.Application.ContextSensitiveHelpController.ContextSensitiveHelpType = ContextSensitiveHelpController.ERROR;
-				string sMessageCode = (String)errorTable[(int)warningCodeNew];
+				string sMessageCode = (String)errorTable[warningCode];
 
                 if(!PWR2App.Application.InStressMode)
                 {
@@ -516,10 +513,9 @@ namespace Zalrotor.Scope.Applications.PWR.util
         {
             firePropertyChange(RGPIBPropertyNames_Fields.RGPIB_ERROR_STATUS, null, Convert.ToString(warningCode));
 
-            int warningCodeNew = warningCode;
-            if(errorTable.ContainsKey((int)warningCodeNew))
+            if(errorTable.ContainsKey(warningCode))
             {
-				String sMessageCode = (String)errorTable[(int)warningCodeNew];
+				String sMessageCode = (String)errorTable[warningCode];
             }
         }
 
@@ -527,15 +523,13 @@ namespace Zalrotor.Scope.Applications.PWR.util
         {
             ArrayList returnValue = ArrayList.Synchronized(new ArrayList(10));
             returnValue.Add(RGPIBPropertyNames_Fields.RGPIB_ERROR_STATUS);
-            return (returnValue);
+            return returnValue;
         }
 
         [STAThread] 
         public static void Main(string[] args) 
         {
             initializeErrorTable();
-
-            string mytek_error = null;
 
             System.Environment.Exit(1);
         }
