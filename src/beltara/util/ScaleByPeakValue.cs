@@ -82,10 +82,10 @@ namespace beltara.util
 
         // Converts natural log to decibels: 20*ln(x)/ln(10), so 10 gives 20 dB.
         double logFactor = 20.0 / Math.Log(10);
-        double rfModel = -6.021;
+        double dbOffset = -6.021;
 
         // Subtracting the negative offset adds 6.021 dB, putting the peak at MaxHeight*6400.
-        devisor = (double)MaxHeight * 6400.0 / (logFactor * Math.Log(reference) - rfModel);
+        devisor = MaxHeight * 6400.0 / (logFactor * Math.Log(reference) - dbOffset);
 
         for (i = startIndex; i < stopIndex; i++)
         {
@@ -97,7 +97,7 @@ namespace beltara.util
           }
           else
           {
-            wfmData.data[i * 2] = ((short)((logFactor * Math.Log(data[i]) - rfModel) * devisor + 0.5));
+            wfmData.data[i * 2] = ((short)((logFactor * Math.Log(data[i]) - dbOffset) * devisor + 0.5));
           }
         }
 
@@ -107,7 +107,7 @@ namespace beltara.util
       {
 
         // E.g. MaxHeight 5, peak 2: devisor 16000, peak becomes 32000.
-        devisor = (double)MaxHeight * 6400.0 / reference;
+        devisor = MaxHeight * 6400.0 / reference;
 
         for (i = startIndex; i < stopIndex; i++)
         {
